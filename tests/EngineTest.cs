@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -9,7 +10,17 @@ public abstract class EngineTest
     protected EngineTest()
     {
         Engine.Reset();
+        Scenes.Register();
     }
+
+    /// <summary>Opens a scene of the example, and runs its first frame.</summary>
+    protected static void Open(int scene)
+    {
+        Engine.Load(scene);
+        Host.Frame();
+    }
+
+    protected static void Tap(string name) => GameObject.Find(name).GetComponent<Button>().Click();
 
     /// <summary>A drag of the finger across the screen, and one frame more for GameManager to read it.</summary>
     protected static void Drag(float dx, float dy)

@@ -22,6 +22,10 @@ namespace UnityEngine
             if (obj is GameObject go) go.doomed = true;
         }
 
+        /// <summary>The components of type T on the scene's active objects.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Component =>
+            Engine.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToArray();
+
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? ((Component)target).gameObject;
@@ -60,6 +64,7 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
         internal GameObject Root() => transform.parent == null ? this : transform.parent.gameObject.Root();
 
