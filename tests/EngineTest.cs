@@ -1,6 +1,8 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using Object = UnityEngine.Object;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -19,6 +21,27 @@ public abstract class EngineTest
         Engine.Load(scene);
         Host.Frame();
     }
+
+    /// <summary>Opens level n with lives, as the menu does after the boot scene made LevelLoad.</summary>
+    protected static CollisionDetection Play(int level, int lives = 3)
+    {
+        PlayerPrefs.SetInt("mainCan", lives);
+        GameObject levelLoad = new GameObject("LevelLoad");
+        Object.DontDestroyOnLoad(levelLoad);
+        levelLoad.AddComponent<LevelLoad>().Level1Load(level);
+        Open(4);
+        return GameObject.Find("Chicken").GetComponent<CollisionDetection>();
+    }
+
+    /// <summary>Puts a copy of a prefab into the scene and lets it start.</summary>
+    protected static GameObject Place(GameObject prefab, Vector3 position)
+    {
+        GameObject copy = Object.Instantiate(prefab, position, Quaternion.identity);
+        Engine.Step();
+        return copy;
+    }
+
+    protected static int Count(string name) => Object.FindObjectsOfType<Transform>().Count(t => t.gameObject.name == name);
 
     protected static void Tap(string name) => GameObject.Find(name).GetComponent<Button>().Click();
 
