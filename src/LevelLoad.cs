@@ -716,12 +716,12 @@ public class LevelLoad : MonoBehaviour
                 mangalBaslangıc = 100;
                 lootChance = 100;
                 finalLootNumber = 10;
-                nextLevelValue = 26;
+                nextLevelValue = 28;
                 normalSolucYuzde = 100;
                 siyahSolucanYuzde = 500;
                 yesilSolucYuzde = 650;
                 maviSolucYuzde = 1000;
-                lvlNumara = 25;
+                lvlNumara = 27;
                 destereBool = false;
                 siyahBool = false;
                 ufoBool = false;
