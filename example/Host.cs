@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using UnityEngine;
 
 /// <summary>
@@ -14,9 +15,14 @@ public static class Host
     static Vector3 landing;
     static bool hopping, beamed;
 
-    public static void Run(float seconds)
+    /// <summary>Frames for that long; on a clock they keep its pace, so that a web request can answer meanwhile.</summary>
+    public static void Run(float seconds, bool clock = false)
     {
-        for (float t = 0; t < seconds; t += 1f / 60) Frame();
+        for (float t = 0; t < seconds; t += 1f / 60)
+        {
+            Frame();
+            if (clock) Thread.Sleep(1000 / 60);
+        }
     }
 
     public static void Frame()

@@ -28,8 +28,9 @@ public static class Program
                 case "tap": Tap(arg); break;
                 case "swipe": Swipe(arg); break;
                 case "key": Key(arg); break;
-                case "wait" when float.TryParse(arg, out float seconds): Host.Run(seconds); break;
-                default: Console.WriteLine("commands: tap Name, swipe up|left|right|down, key Space|LeftArrow|RightArrow, wait s"); break;
+                case "type": Type(arg); break;
+                case "wait" when float.TryParse(arg, out float seconds): Host.Run(seconds, true); break;
+                default: Console.WriteLine("commands: tap Name, swipe up|left|right|down, key Space|LeftArrow|RightArrow, wait s, type text"); break;
             }
             Console.WriteLine(Status());
         }
@@ -52,6 +53,14 @@ public static class Program
         Host.Frame();
         Input.Mouse(false, from + drag * 300);
         Host.Frame();
+        Host.Frame();
+    }
+
+    static void Type(string text)
+    {
+        InputField field = Object.FindObjectsOfType<InputField>().FirstOrDefault();
+        if (field == null) Console.WriteLine("no text field here");
+        else field.text = text;
         Host.Frame();
     }
 

@@ -35,7 +35,10 @@ public static class Scenes
     static void MainMenu()
     {
         panels.Clear();
-        Add<mainMenuUI>("UIManager").highscoreText = Enumerable.Range(1, 5).Select(i => Add<Text>("Top" + i)).ToArray();
+        mainMenuUI ui = Add<mainMenuUI>("UIManager");
+        ui.highscoreText = Enumerable.Range(1, 5).Select(i => Add<Text>("Top" + i)).ToArray();
+        ui.nameInput = Add<InputField>("NameInput");
+        Btn("SaveName", ui.SaveName);
         Lives(new GameObject("FailUI"));
         LevelManager levels = Add<LevelManager>("LevelManager");
         levels.butons = Enumerable.Range(1, 46).Select(i => Btn("Level" + i, () => { levels.LevelYukle(i); levels.NextLevel(4); })).ToArray();

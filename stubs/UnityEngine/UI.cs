@@ -8,6 +8,11 @@ namespace UnityEngine.UI
         public string text = "";
     }
 
+    public class InputField : MonoBehaviour
+    {
+        public string text = "";
+    }
+
     public class Slider : MonoBehaviour
     {
         public float value;
