@@ -81,7 +81,6 @@ namespace UnityEngine
         internal bool awake, started;
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         internal Component Copy() => (Component)MemberwiseClone();
     }
@@ -173,7 +172,6 @@ namespace UnityEngine
     {
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         public void SetBool(string name, bool value) => bools[name] = value;
-        public bool GetBool(string name) => bools.TryGetValue(name, out bool v) && v;
     }
 
     public class ParticleSystem : Component

@@ -32,12 +32,16 @@ public class Leaderboard : IDisposable
 
     void Serve()
     {
-        try
+        while (listener.IsListening)
         {
-            while (true) Answer(listener.GetContext());
-        }
-        catch (Exception) when (!listener.IsListening)
-        {
+            try
+            {
+                Answer(listener.GetContext());
+            }
+            catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException)
+            {
+                // The listener was closed, or the client went away: nothing is left to answer.
+            }
         }
     }
 
