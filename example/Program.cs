@@ -1,9 +1,9 @@
 using System;
-using Object = UnityEngine.Object;
-using Random = UnityEngine.Random;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using Object = UnityEngine.Object;
+using Random = UnityEngine.Random;
 
 /// <summary>
 /// Does the engine's part: builds the scenes, runs frames and turns typed lines into a player's
