@@ -11,6 +11,11 @@ public abstract class EngineTest
 {
     protected EngineTest()
     {
+        Restart();
+    }
+
+    protected static void Restart()
+    {
         Engine.Reset();
         Scenes.Register();
     }

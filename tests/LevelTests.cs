@@ -183,8 +183,7 @@ public class LevelTests : EngineTest
     {
         float Closed(int level, bool stop)
         {
-            Engine.Reset();
-            Scenes.Register();
+            Restart();
             Play(level);
             FollowChicken follow = GameObject.FindWithTag("UFO").GetComponent<FollowChicken>();
             if (stop) follow.stopp();

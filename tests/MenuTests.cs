@@ -119,8 +119,7 @@ public class MenuTests : EngineTest
     {
         for (int n = 1; n <= 45; n++)
         {
-            Engine.Reset();
-            Scenes.Register();
+            Restart();
             CollisionDetection col = Play(n);
             PlayerPrefs.SetInt("levelNo", n);
             col.lootNumber = col.finalLootNumber - 1;
