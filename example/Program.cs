@@ -44,7 +44,8 @@ public static class Program
         Host.Frame();
     }
 
-    static void Swipe(string direction)
+    /// <summary>A finger dragged across the screen, and one frame more for GameManager to read it.</summary>
+    public static void Swipe(string direction)
     {
         Vector3 from = new Vector3(500, 500, 0);
         Vector3 drag = direction == "up" ? Vector3.up : direction == "left" ? Vector3.left : direction == "right" ? Vector3.right : direction == "down" ? -1 * Vector3.up : new Vector3();

@@ -50,13 +50,4 @@ public abstract class EngineTest
 
     protected static void Tap(string name) => GameObject.Find(name).GetComponent<Button>().Click();
 
-    /// <summary>A drag of the finger across the screen, and one frame more for GameManager to read it.</summary>
-    protected static void Drag(float dx, float dy)
-    {
-        Input.Mouse(true, new Vector3(500, 500, 0));
-        Engine.Step();
-        Input.Mouse(false, new Vector3(500 + dx, 500 + dy, 0));
-        Engine.Step();
-        Engine.Step();
-    }
 }

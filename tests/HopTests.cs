@@ -18,15 +18,15 @@ public class HopTests : EngineTest
         Engine.Step();
         col.isGround = true;
 
-        Drag(0, 300);
+        Program.Swipe("up");
         Assert.Equal(new Vector3(0, 6, 3.3f), rb.velocity);
         rb.velocity = new Vector3();
-        Drag(-300, 20);
+        Program.Swipe("left");
         Assert.Equal(new Vector3(-2.5f, 6, 3.3f), rb.velocity);
 
         rb.velocity = new Vector3();
         col.isGround = false;
-        Drag(300, 0);
+        Program.Swipe("right");
         Assert.Equal(new Vector3(), rb.velocity);
     }
 }
