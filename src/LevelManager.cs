@@ -51,9 +51,9 @@ public class LevelManager : MonoBehaviour
     public void LevelAc()
     {
         Debug.Log(PlayerPrefs.GetInt("levelNo"));
-        // Increments the value read in Awake. For example, levelNo 3 becomes 4, and buttons 1 to 3
-        // are enabled here.
-        level++;
+        // Increments the value read in Awake, up to the number of buttons. For example, levelNo 3
+        // becomes 4, and buttons 1 to 3 are enabled here.
+        if (level < butons.Length) level++;
         PlayerPrefs.SetInt("levelNo", level);
 
         for (int i = 1; i < PlayerPrefs.GetInt("levelNo") ; i++)

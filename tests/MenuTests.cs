@@ -96,6 +96,10 @@ public class MenuTests : EngineTest
         Assert.Equal(1, PlayerPrefs.GetInt("levelNo"));
         Assert.True(Unlocked("Level1"));
         Assert.False(Unlocked("Level2") || Unlocked("Level3"));
+        PlayerPrefs.SetInt("levelNo", 46);
+        Boot();
+        Tap("Unlock");
+        Assert.Equal(46, PlayerPrefs.GetInt("levelNo"));
     }
 
     [Fact]
