@@ -27,7 +27,7 @@ public static class Scenes
         panels.Clear();
         Add<LevelLoad>("LevelLoad");
         LoadingScript loading = Add<LoadingScript>("Loading");
-        loading.loadingObject = Panel("LoadingPanel");
+        loading.loadingObject = Panel("LoadingPanel", loading.gameObject);
         loading.slider = Add<Slider>("LoadingSlider", loading.loadingObject);
         loading.sceneIndexLoading = 1;
     }

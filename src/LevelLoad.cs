@@ -94,10 +94,15 @@ public class LevelLoad : MonoBehaviour
 
      /// <summary>
      /// Marks the whole GameObject persistent, so the fields and running coroutines outlive the
-     /// scene that created it.
+     /// scene that created it. A copy made by returning to that scene is destroyed.
      /// </summary>
      private void Awake()
     {
+        if (FindObjectsOfType<LevelLoad>().Length > 1)
+        {
+            Destroy(this.gameObject);
+            return;
+        }
         DontDestroyOnLoad(this.gameObject);
 
     }

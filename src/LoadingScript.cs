@@ -56,5 +56,7 @@ public class LoadingScript : MonoBehaviour
 
         }
 
+        Destroy(this.gameObject);
+
     }
 }

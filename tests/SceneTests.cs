@@ -15,6 +15,10 @@ public class SceneTests : EngineTest
         Assert.Equal(1f, slider.value);
         Assert.Equal(1, Engine.sceneIndex);
         Assert.NotNull(GameObject.Find("UIManager"));
+        Host.Frame();
+        Assert.Equal(0, Count("LoadingPanel"));
+        Open(0);
+        Assert.Single(Object.FindObjectsOfType<LevelLoad>());
     }
 
     [Fact]
