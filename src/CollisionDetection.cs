@@ -246,8 +246,8 @@ public class CollisionDetection : MonoBehaviour
             lootNumber = lootNumber + 2;
             lootNumberText.text = lootNumber.ToString();
             hearts.Play();
-            // Heals 15 capped at 100; from 90 or more it snaps to 100.
-            pHealth.currentHealth = (pHealth.currentHealth >= 90f) ? 100 : pHealth.currentHealth += 15f;
+            // Heals 15 capped at 100; from 85 or more it snaps to 100.
+            pHealth.currentHealth = (pHealth.currentHealth >= 85f) ? 100 : pHealth.currentHealth += 15f;
 
             if (lootNumber >= finalLootNumber)
             {
@@ -299,7 +299,7 @@ public class CollisionDetection : MonoBehaviour
           
             hearts.Play();
             // Heals 20 capped at 100 and adds no worms, so it never ends the level.
-            pHealth.currentHealth = (pHealth.currentHealth >= 90f) ? 100 : pHealth.currentHealth += 20f;
+            pHealth.currentHealth = (pHealth.currentHealth >= 80f) ? 100 : pHealth.currentHealth += 20f;
            
         }
 
