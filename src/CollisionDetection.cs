@@ -233,7 +233,7 @@ public class CollisionDetection : MonoBehaviour
             audioS.PlayOneShot(solucanEat, 0.7f);
             Destroy(col.gameObject);
             // This worm takes 10 health and adds no worms; health can go below zero here.
-            pHealth.currentHealth -= 10f; ;
+            pHealth.currentHealth -= 10f;
             lootNumberText.text = lootNumber.ToString();
 
       
